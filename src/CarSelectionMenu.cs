@@ -777,7 +777,7 @@ public class CarSelectionMenu : MonoBehaviour
     }
 
     /// <summary>
-    /// Saves keys "Lvl1.0" to "Lvl1.30", which is 31 levels, then hides every lock object held by
+    /// Saves keys "Lvl1.0" to "Lvl1.33", which is 34 levels, then hides every lock object held by
     /// lvlsel. "Lvl1.21" is written twice, and the second write has no extra effect.
     /// </summary>
     public void unlock_All__level()
@@ -814,6 +814,9 @@ public class CarSelectionMenu : MonoBehaviour
         PlayerPrefs.SetInt("Lvl1.28", 1);
         PlayerPrefs.SetInt("Lvl1.29", 1);
         PlayerPrefs.SetInt("Lvl1.30", 1);
+        PlayerPrefs.SetInt("Lvl1.31", 1);
+        PlayerPrefs.SetInt("Lvl1.32", 1);
+        PlayerPrefs.SetInt("Lvl1.33", 1);
         // Hides every entry in LvlLocks, however many keys were saved above.
         for (int j = 0; j < lvlsel.LvlLocks.Length; j++)
         {

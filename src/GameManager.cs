@@ -170,8 +170,8 @@ public class GameManager : MonoBehaviour {
     }
     private void SYNCINT(int i)
     {
-        // Scene 30 is the last level and returns to scene 0.
-        if (Application.loadedLevel == 30)
+        // Scene 35 is the last level and returns to scene 0.
+        if (Application.loadedLevel == 35)
         {
             Application.LoadLevel(0);
         }

@@ -31,16 +31,19 @@ public class LanguageContoller : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        // Runs on every menu start, so a choice made with Chineese or NoChineese lasts only until
-        // the next menu load.
+        // The device language sets the flag only while no choice is saved, so a choice made with
+        // Chineese or NoChineese lasts across menu loads.
         SL = Application.systemLanguage;
-        if (SL == SystemLanguage.Chinese || SL == SystemLanguage.ChineseSimplified || SL == SystemLanguage.ChineseTraditional)
+        if (!PlayerPrefs.HasKey("Chineese"))
         {
-            PlayerPrefs.SetInt("Chineese", 1);
-        }
-        else
-        {
-            PlayerPrefs.SetInt("Chineese", 0);
+            if (SL == SystemLanguage.Chinese || SL == SystemLanguage.ChineseSimplified || SL == SystemLanguage.ChineseTraditional)
+            {
+                PlayerPrefs.SetInt("Chineese", 1);
+            }
+            else
+            {
+                PlayerPrefs.SetInt("Chineese", 0);
+            }
         }
         if (PlayerPrefs.GetInt("HighlightersOFF") == 1)
         {

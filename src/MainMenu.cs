@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using UnityEngine;
 using UnityEngine.Advertisements;
+using UnityEngine.Purchasing;
 
 using UnityEngine.UI;
 
@@ -322,19 +323,16 @@ public class MainMenu : MonoBehaviour
             MainMenuBtns[7].SetActive(false);
         }
 
-        // The RewardWacthed flag is not cleared here. The 100 coins are added on every frame that
-        // it reads 1, and HidingAdInfo is queued again on each frame.
+        // The RewardWacthed flag is cleared where the 100 coins are added, so a finished video pays
+        // once, and AdInfo is hidden 3 seconds later.
         if (PlayerPrefs.GetInt("RewardWacthed") == 1)
         {
+            PlayerPrefs.SetInt("RewardWacthed", 0);
             PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") + 100);
             Money.text = "" + PlayerPrefs.GetInt("Money");
             AdInfo.enabled = true;
             DailyRewardVideo.SetActive(false);
             Invoke("HidingAdInfo",3f);
-        }
-        else
-        {
-            Invoke("HidingAdInfo", 3f);
         }
     }
 
@@ -927,13 +925,32 @@ public class MainMenu : MonoBehaviour
     //RemoveAds/IAP Functions Starts Here
     public void Restore()
     {
+        foreach (string product in IAPStore.Restore())
+        {
+            if (product == "unlock_levels")
+            {
+                PlayerPrefs.SetInt("UnlockAds", 1);
+            }
+            if (product == "remove_ads")
+            {
+                PlayerPrefs.SetInt("RemoveAds", 1);
+            }
+        }
     }
 
     public void UnlockLevels()
     {
+        if (IAPStore.Buy("unlock_levels"))
+        {
+            PlayerPrefs.SetInt("UnlockAds", 1);
+        }
     }
     public void RemoveAds()
     {
+        if (IAPStore.Buy("remove_ads"))
+        {
+            PlayerPrefs.SetInt("RemoveAds", 1);
+        }
     }
     //RemoveAds/IAP Functions Ends Here
 
@@ -944,6 +961,7 @@ public class MainMenu : MonoBehaviour
         if (PlayerPrefs.GetInt("AdsCheck") == 1)
         {
             PlayerPrefs.SetInt("RewardAdCallDB", 1);
+            StartCoroutine(WaitForAd());
         }
     }
     public void No_Click()
