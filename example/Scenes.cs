@@ -139,8 +139,9 @@ public static class Scenes
         GameObject fail = Make("FailZone");
         fail.AddComponent<Collider>();
         fail.AddComponent<LevelFail>().GM = game;
-        Make("Tyres").tag = "PlayerTyre";
-        GameObject.Find("Tyres").AddComponent<Collider>();
+        GameObject tyres = Make("Tyres");
+        tyres.tag = "PlayerTyre";
+        tyres.AddComponent<Collider>();
         GameObject wheel = Make("Wheel");
         wheel.AddComponent<WheelCollider>().ground = Make("Roof").AddComponent<Collider>();
         wheel.AddComponent<ControllingTyreDust>().GM = game;

@@ -119,10 +119,8 @@ namespace UnityEngine
 
     public class Collider : Component
     {
-        // The host's side: the other collider now overlaps this trigger, or no longer does.
+        // The host's side: the other collider now overlaps this trigger.
         public void Touch(Collider other) => Engine.overlaps.Add(new Engine.Overlap { trigger = this, other = other });
-
-        public void Leave(Collider other) => Engine.overlaps.RemoveAll(o => o.trigger == this && o.other == other);
     }
 
     public struct WheelHit
@@ -192,15 +190,17 @@ namespace UnityEngine
         public static bool pause;
     }
 
-    public enum AndroidActivityIndicatorStyle { DontShow, InversedLarge }
+    public enum AndroidActivityIndicatorStyle { InversedLarge }
 
-    // The device's spinner, kept as a state.
+    // The device's spinner, kept as a state; its style is not drawn.
     public static class Handheld
     {
         public static bool activityIndicatorShown { get; private set; }
-        public static AndroidActivityIndicatorStyle activityIndicatorStyle { get; private set; }
 
-        public static void SetActivityIndicatorStyle(AndroidActivityIndicatorStyle style) => activityIndicatorStyle = style;
+        public static void SetActivityIndicatorStyle(AndroidActivityIndicatorStyle style)
+        {
+        }
+
         public static void StartActivityIndicator() => activityIndicatorShown = true;
         public static void StopActivityIndicator() => activityIndicatorShown = false;
     }
