@@ -252,7 +252,7 @@ public class MainMenu : MonoBehaviour
         }
         Money.text = "" + PlayerPrefs.GetInt("Money");
 
-        if (PlayerPrefs.GetInt("RewardWacthed") == 1)
+        if (PlayerPrefs.GetInt("RewardVideo") == 1)
         {
             DailyRewardVideo.SetActive(false);
         }
@@ -324,10 +324,12 @@ public class MainMenu : MonoBehaviour
         }
 
         // The RewardWacthed flag is cleared where the 100 coins are added, so a finished video pays
-        // once, and AdInfo is hidden 3 seconds later.
+        // once, and AdInfo is hidden 3 seconds later. RewardVideo keeps the reward button hidden
+        // until dayCheck clears it.
         if (PlayerPrefs.GetInt("RewardWacthed") == 1)
         {
             PlayerPrefs.SetInt("RewardWacthed", 0);
+            PlayerPrefs.SetInt("RewardVideo", 1);
             PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") + 100);
             Money.text = "" + PlayerPrefs.GetInt("Money");
             AdInfo.enabled = true;
@@ -379,8 +381,8 @@ public class MainMenu : MonoBehaviour
         if (difference.Days >= 1)
         {
             DailyRewardVideo.SetActive(true);
-            // This clears RewardVideo, which OptionBack reads, so the reward button comes back
-            // after the options panel closes.
+            // This clears RewardVideo, which Start, OptionBack and the back buttons read, so the
+            // reward can be watched again.
             PlayerPrefs.SetInt("RewardVideo", 0);
             Debug.Log("In Condition");
 
@@ -792,8 +794,6 @@ public class MainMenu : MonoBehaviour
 		{
 			button.SetActive (true);
 		}
-        // OptionBack decides on the RewardVideo key, while the level and car menus decide on
-        // RewardWacthed.
         if(PlayerPrefs.GetInt("RewardVideo") == 1)
         {
             DailyRewardVideo.SetActive(false);
@@ -877,7 +877,7 @@ public class MainMenu : MonoBehaviour
 		{
 			button.SetActive (true);
 		}
-        if (PlayerPrefs.GetInt("RewardWacthed") == 1)
+        if (PlayerPrefs.GetInt("RewardVideo") == 1)
         {
             DailyRewardVideo.SetActive(false);
         }
@@ -910,7 +910,7 @@ public class MainMenu : MonoBehaviour
         }
         CarMenuCamera.SetActive(false);
         Coins.SetActive(true);
-        if (PlayerPrefs.GetInt("RewardWacthed") == 1)
+        if (PlayerPrefs.GetInt("RewardVideo") == 1)
         {
             DailyRewardVideo.SetActive(false);
         }

@@ -66,6 +66,16 @@ public class MenuTests
         Engine.Run(1);
         Assert.False(m.AdInfo.enabled);
         Assert.Equal(150, PlayerPrefs.GetInt("Money"));
+        m.GOBtn();
+        m.BackFromLevelSelection1();
+        Assert.False(m.DailyRewardVideo.activeSelf);
+        Application.LoadLevel(0);
+        Engine.Frame();
+        Assert.False(Play.Get<MainMenu>("MainMenu").DailyRewardVideo.activeSelf);
+        PlayerPrefs.SetString("PlayDate", Convert.ToString(DateTime.Now.AddHours(-25)));
+        Application.LoadLevel(0);
+        Engine.Frame();
+        Assert.True(Play.Get<MainMenu>("MainMenu").DailyRewardVideo.activeSelf);
     }
 
     [Fact]
