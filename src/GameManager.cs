@@ -54,7 +54,7 @@ public class GameManager : MonoBehaviour {
         // Level 3 gives "level_start3"; one event name per level plus a shared one below.
         string eventName = "level_start" + level;
         var eventData = new Dictionary<string, object>();
-        eventData.Add("level_num", (int)level);
+        eventData.Add("level_num", level);
         Analytics.CustomEvent(eventName, eventData);
 
         Analytics.CustomEvent("LevelStartScreen");
@@ -120,7 +120,7 @@ public class GameManager : MonoBehaviour {
         int level = Application.loadedLevel;
         string eventName = "level_failed" + level;
         var eventData = new Dictionary<string, object>();
-        eventData.Add("level_num", (int)level);
+        eventData.Add("level_num", level);
         Analytics.CustomEvent(eventName, eventData);
 
         Analytics.CustomEvent("LevelFailedScreen");
@@ -145,7 +145,7 @@ public class GameManager : MonoBehaviour {
         int level = Application.loadedLevel;
         string eventName = "level_complete" + level;
         var eventData = new Dictionary<string, object>();
-        eventData.Add("level_num", (int)level);
+        eventData.Add("level_num", level);
         Analytics.CustomEvent(eventName, eventData);
 
         Analytics.CustomEvent("LevelCompleteScreen");

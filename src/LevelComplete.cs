@@ -26,7 +26,6 @@ public class LevelComplete : MonoBehaviour
         if (col.gameObject.tag == "Player")
         {
 
-            GameObject car = GameObject.FindGameObjectWithTag("Player");
             if (!PlayerEnter)
             {
                 PlayerEnterbool = true;
