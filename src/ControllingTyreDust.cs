@@ -7,22 +7,22 @@ using UnityEngine.UI;
 public class ControllingTyreDust : MonoBehaviour
 {
     public GameManager GM;
-    WheelCollider wcl;
+    WheelCollider wheelCollider;
     void Start()
     {
-        // Needs a WheelCollider on the same GameObject. Without one, wcl is null and Update throws
-        // on every frame.
-        wcl = GetComponent<WheelCollider>();
+        // Needs a WheelCollider on the same GameObject. Without one, wheelCollider is null and
+        // Update throws on every frame.
+        wheelCollider = GetComponent<WheelCollider>();
     }
 
     // Update is called once per frame
     void Update()
     {
-        WheelHit wh;
+        WheelHit wheelHit;
         // GetGroundHit returns false while the wheel is airborne, so nothing is checked then.
-        if (wcl.GetGroundHit(out wh))
+        if (wheelCollider.GetGroundHit(out wheelHit))
         {
-            if (wh.collider.gameObject.tag == "PlayerTyre")
+            if (wheelHit.collider.gameObject.tag == "PlayerTyre")
             {
                 Debug.Log("hit htagasd");
                 // Runs on every frame the contact lasts, so LevelFail can be called many times in

@@ -159,7 +159,7 @@ public class GameManager : MonoBehaviour {
 			MainCamera.GetComponent<RCC_Camera>().enabled = false;
 		}
         Time.timeScale = 1f;
-        SYNCINT(Application.loadedLevel + 1);
+        LoadNextLevel(Application.loadedLevel + 1);
 
     }
 
@@ -168,7 +168,7 @@ public class GameManager : MonoBehaviour {
         Time.timeScale = 1f;
         Application.LoadLevel(Application.loadedLevel);
     }
-    private void SYNCINT(int i)
+    private void LoadNextLevel(int i)
     {
         // Scene 35 is the last level and returns to scene 0.
         if (Application.loadedLevel == 35)
