@@ -216,9 +216,7 @@ public class DisplayingSelectedCars : MonoBehaviour {
         }
     }
     // Update is called once per frame
-    void Update
-    (
-        )
+    void Update()
     {
     }
 
